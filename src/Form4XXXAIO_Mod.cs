@@ -78,7 +78,7 @@ namespace AdamOPC.FormWizard
             AdamLocation adamLocation;
             int AdamBit;
             int CompModbusDatatype;
-            if ((int)m_WD.AdamDeviceType == (int)DeviceTreeNode.Adam6000)
+            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
             {
                 m_iChTotal_AI = AnalogInput.GetChannelTotal(m_WD.Adam6000ModuleType);
                 m_iChTotal_AO = AnalogOutput.GetChannelTotal(m_WD.Adam6000ModuleType);
@@ -90,7 +90,7 @@ namespace AdamOPC.FormWizard
             {
                 // On the 4080 and 14080 the counter channels take the place of the AI rows, so
                 // their count comes from Counter.
-                if ((int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_4080 || (int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_14080)
+                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 || (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)
                     m_iChTotal_AI = Counter.GetChannelTotal(m_WD.Adam4000ModuleType);
                 else
                     m_iChTotal_AI = AnalogInput.GetChannelTotal(m_WD.Adam4000ModuleType);
@@ -98,12 +98,12 @@ namespace AdamOPC.FormWizard
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam4000ModuleType);
                 // For the same two modules the DO count also comes from Counter, not from
                 // DigitalOutput.
-                if ((int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_4080 || (int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_14080)
+                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 || (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)
                     m_iChTotal_DO = Counter.GetChannelTotal(m_WD.Adam4000ModuleType);
                 else
                     m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam4000ModuleType);
             }
-            if ((int)m_WD.AdamDeviceType == (int)DeviceTreeNode.Adam6000)
+            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
             {
                 int baseidx = 0;
                 int idxTemp;
@@ -227,8 +227,8 @@ namespace AdamOPC.FormWizard
                         out adamLocation, out AdamBit, out CompModbusDatatype);
                     // The 4080 and 14080 rows use the "Cnt_" label, although they are filled from
                     // the AI group and use the AI conversion slots.
-                    if ((int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_4080 ||
-                        (int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_14080)//Adam-4080(D).
+                    if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 ||
+                        (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)//Adam-4080(D).
                         this.listViewInfo.Items.Add("Cnt_" + j.ToString());
                     else
                         this.listViewInfo.Items.Add("AI_" + j.ToString());
@@ -280,8 +280,8 @@ namespace AdamOPC.FormWizard
                 // These six flag rows have fixed locations and fixed address text. They are added
                 // only for the two counter modules, so baseidx is advanced past the DO group only
                 // here.
-                if ((int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_4080 ||
-                    (int)m_WD.Adam4000ModuleType == (int)DeviceModule.ADAM_14080)//Adam-4080(D).
+                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 ||
+                    (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)//Adam-4080(D).
                 {
                     baseidx += m_iChTotal_DO;
                     this.listViewInfo.Items.Add("Counting_0");
@@ -328,7 +328,7 @@ namespace AdamOPC.FormWizard
             myAl.Add("Device Type:");
             // The 6000 branch shows a unit identifier, IP address and TCP port. The 4000 branch
             // shows the same m_iAddr under the label Address and has no network fields.
-            if ((int)m_WD.AdamDeviceType == (int)DeviceTreeNode.Adam6000)
+            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
             {
                 myAl.Add("   ADAM-6000");
                 myAl.Add("Module:");

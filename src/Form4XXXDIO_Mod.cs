@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Advantech.Adam;
 using Advantech.CompOPC;
+using Advantech.WinCtlLib;
 using AdamOPC;
 
 namespace AdamOPC.FormWizard

@@ -317,7 +317,7 @@ namespace AdamOPC.FormWizard
         {
             // Channel totals for the A5000 type come from WizardData, and all other types from the
             // Adam library. m_iChTotal is the sum of the three totals.
-            if (_5kModuleType.A5000 == m_WD.AdamDeviceType)
+            if (AdamDeviceType.Apax5000 == m_WD.AdamDeviceType)
             {
                 m_iChTotal_AI  = WizardData.AnalogInput_GetChannelTotal(m_WD.Apax5000ModuleTypes[m_iIdx]);
                 m_iChTotal_AO  = WizardData.AnalogOutput_GetChannelTotal(m_WD.Apax5000ModuleTypes[m_iIdx]);

@@ -40,7 +40,7 @@ namespace AdamOPC.FormWizard
 			InitializeComponent();
 			this.m_WD = i_WizardData;			
 			this.treeView = i_treeView;
-			if (this.m_WD.AdamDeviceType == AdamDeviceDriver.AdamType.Apax5000)
+			if (this.m_WD.AdamDeviceType == AdamDeviceType.Apax5000)
 				this.m_iSlotNum = 32; 
 			else
 			{	
@@ -69,7 +69,7 @@ namespace AdamOPC.FormWizard
 
 			// APAX addresses come straight from the per-slot base addresses in WizardData. ADAM
 			// addresses are looked up per channel through CompMDB.
-			if (this.m_WD.AdamDeviceType == AdamDeviceDriver.AdamType.Apax5000)
+			if (this.m_WD.AdamDeviceType == AdamDeviceType.Apax5000)
 			{
 				// The APAX branch hides pic4k so that only pic5kX shows. The ADAM branch makes it
 				// visible again.
