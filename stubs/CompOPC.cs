@@ -1,6 +1,7 @@
 // Stand-in for the maker's Advantech.CompOPC library, which cannot be had: the table of the
 // ADAM-4000 and ADAM-5000 modules that the pages support, and the Modbus location, address and
 // data type of each of their channels.
+using System.Collections;
 using Advantech.Adam;
 
 namespace Advantech.CompOPC
@@ -76,23 +77,12 @@ namespace Advantech.CompOPC
         }
 
         /// <summary>
-        /// The module types of a row are the ones it has channels of, in the order AI, AO, DI, DO;
-        /// a counter module's counters stand under AI. Returns the position of i_strType among
-        /// them, or -1 when the row has no such channels or there is no row.
+        /// Returns the position of i_strType among the module types of the row, or -1 when the
+        /// row has no such channels or there is no row.
         /// </summary>
         public static int GetCbx_AdamModuleTypeIndex(int i_iIdx, string i_strType)
         {
-            int iCbx = -1;
-            for (int i = 0; i < m_strModuleTypes.Length; i++)
-            {
-                if (GetChannelTotal(i_iIdx, i) > 0)
-                {
-                    iCbx++;
-                    if (m_strModuleTypes[i] == i_strType)
-                        return iCbx;
-                }
-            }
-            return -1;
+            return GetModuleTypes(i_iIdx).IndexOf(System.Array.IndexOf(m_strModuleTypes, i_strType));
         }
 
         /// <summary>
@@ -104,39 +94,36 @@ namespace Advantech.CompOPC
         public static void GetAdamLocationInfo(int i_iIdx, int i_iCbxIdx, int i_iCh, int i_iSlot,
             out AdamLocation o_Location, out int o_iAddr, out int o_iDataType)
         {
-            int iCbx = -1;
+            ArrayList alTypes = GetModuleTypes(i_iIdx);
             o_Location = AdamLocation.None;
             o_iAddr = 0;
             o_iDataType = -1;
-            for (int i = 0; i < m_strModuleTypes.Length; i++)
+            if (i_iCbxIdx < 0 || i_iCbxIdx >= alTypes.Count)
+                return;
+
+            int iType = (int)alTypes[i_iCbxIdx];
+            bool bRack = m_Modules[i_iIdx] is Adam5000Type;
+            if (iType == ModuleChannels.DI || iType == ModuleChannels.DO)
             {
-                if (GetChannelTotal(i_iIdx, i) > 0 && ++iCbx == i_iCbxIdx)
-                {
-                    bool bRack = m_Modules[i_iIdx] is Adam5000Type;
-                    if (i == ModuleChannels.DI || i == ModuleChannels.DO)
-                    {
-                        o_Location = (i == ModuleChannels.DI) ? AdamLocation.BOOL_DI : AdamLocation.BOOL_DO;
-                        o_iDataType = 0;
-                        if (bRack)
-                            o_iAddr = i_iSlot * 16 + ((i == ModuleChannels.DO) ? GetChannelTotal(i_iIdx, ModuleChannels.DI) : 0);
-                        else
-                            o_iAddr = (i == ModuleChannels.DO) ? 16 : 0;
-                        o_iAddr += i_iCh + 1;
-                    }
-                    else if (ModuleChannels.GetTotal(m_Modules[i_iIdx], ModuleChannels.CNT) > 0)
-                    {
-                        o_Location = AdamLocation.UDINT_Counter;
-                        o_iDataType = 2;
-                        o_iAddr = (bRack ? i_iSlot * 8 : 0) + i_iCh * 2 + 1;
-                    }
-                    else
-                    {
-                        o_Location = (i == ModuleChannels.AI) ? AdamLocation.UINT_AI : AdamLocation.UINT_AO;
-                        o_iDataType = 1;
-                        o_iAddr = (bRack ? i_iSlot * 8 : 0) + i_iCh + 1;
-                    }
-                    return;
-                }
+                o_Location = (iType == ModuleChannels.DI) ? AdamLocation.BOOL_DI : AdamLocation.BOOL_DO;
+                o_iDataType = 0;
+                if (bRack)
+                    o_iAddr = i_iSlot * 16 + ((iType == ModuleChannels.DO) ? GetChannelTotal(i_iIdx, ModuleChannels.DI) : 0);
+                else
+                    o_iAddr = (iType == ModuleChannels.DO) ? 16 : 0;
+                o_iAddr += i_iCh + 1;
+            }
+            else if (ModuleChannels.GetTotal(m_Modules[i_iIdx], ModuleChannels.CNT) > 0)
+            {
+                o_Location = AdamLocation.UDINT_Counter;
+                o_iDataType = 2;
+                o_iAddr = (bRack ? i_iSlot * 8 : 0) + i_iCh * 2 + 1;
+            }
+            else
+            {
+                o_Location = (iType == ModuleChannels.AI) ? AdamLocation.UINT_AI : AdamLocation.UINT_AO;
+                o_iDataType = 1;
+                o_iAddr = (bRack ? i_iSlot * 8 : 0) + i_iCh + 1;
             }
         }
 
@@ -148,6 +135,21 @@ namespace Advantech.CompOPC
             if (i_iIdx < 0 || i_iIdx >= m_strModbusDataTypes.Length)
                 return "";
             return m_strModbusDataTypes[i_iIdx];
+        }
+
+        /// <summary>
+        /// The module types of a row are the ones it has channels of, in the order AI, AO, DI, DO;
+        /// a counter module's counters stand under AI. A missing row has none.
+        /// </summary>
+        private static ArrayList GetModuleTypes(int i_iIdx)
+        {
+            ArrayList alTypes = new ArrayList();
+            for (int i = 0; i < m_strModuleTypes.Length; i++)
+            {
+                if (GetChannelTotal(i_iIdx, i) > 0)
+                    alTypes.Add(i);
+            }
+            return alTypes;
         }
 
         /// <summary>
