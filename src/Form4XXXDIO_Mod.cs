@@ -81,8 +81,12 @@ namespace AdamOPC.FormWizard
                 m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam4000ModuleType);
             }
 
-            m_iAdam4000Series = 
-                CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam4000ModuleType);
+            if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
+                m_iAdam4000Series = 
+                    CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam6000ModuleType);
+            else
+                m_iAdam4000Series = 
+                    CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam4000ModuleType);
 
             //DI
             for (i = 0; i < m_iChTotal_DI; i++)

@@ -417,10 +417,10 @@ namespace AdamOPC.FormWizard
                 {
                     slotIdx++;
                     listViewInfo.Items.Add("Overflow_" + i.ToString().ToString());//Overflow 
-                    // Every overflow row of a module gets the same location; the channel number is
-                    // not added.
-                    if (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12800).ToString());
-                    else listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12810).ToString());
+                    // Overflow locations use base 12800 for Adam5080 and 12810 otherwise, plus the
+                    // channel number.
+                    if (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12800 + i).ToString());
+                    else listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12810 + i).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
                     listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");

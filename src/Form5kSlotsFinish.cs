@@ -410,9 +410,9 @@ namespace AdamOPC.FormWizard
 									listViewInfo.Items.Add(this.m_WD.m_Slot_Names[i]);
 									listViewInfo.Items[iItemIndex].SubItems.Add("Overflow_" + m.ToString());
 									if (this.m_WD.Adam5000ModuleTypes[i] == Adam5000Type.Adam5080)
-										listViewInfo.Items[iItemIndex].SubItems.Add(((AdamLocation)12800).ToString() + m.ToString());
+										listViewInfo.Items[iItemIndex].SubItems.Add(((AdamLocation)12800+m).ToString());
 									else
-										listViewInfo.Items[iItemIndex].SubItems.Add(((AdamLocation)12810).ToString() + m.ToString());
+										listViewInfo.Items[iItemIndex].SubItems.Add(((AdamLocation)12810+m).ToString());
 									listViewInfo.Items[iItemIndex].SubItems.Add("BOOL");
 									listViewInfo.Items[iItemIndex].SubItems.Add(nCntValue.ToString());
 									iItemIndex++;

@@ -1,6 +1,6 @@
 // Stand-in for the maker's Advantech.CompOPC library, which cannot be had: the table of the
-// ADAM-4000 and ADAM-5000 modules that the pages support, and the Modbus location, address and
-// data type of each of their channels.
+// ADAM-4000, ADAM-5000 and ADAM-6000 modules that the pages support, and the Modbus location,
+// address and data type of each of their channels.
 using System.Collections;
 using Advantech.Adam;
 
@@ -40,8 +40,14 @@ namespace Advantech.CompOPC
         BOOL_5081_ResetCounter_Ch1,
         BOOL_5081_ResetCounter_Ch2,
         BOOL_5081_ResetCounter_Ch3,
-        BOOL_5080_Overflow = 12800,
-        BOOL_5081_Overflow = 12810
+        BOOL_5080_Overflow_Ch0 = 12800,
+        BOOL_5080_Overflow_Ch1,
+        BOOL_5080_Overflow_Ch2,
+        BOOL_5080_Overflow_Ch3,
+        BOOL_5081_Overflow_Ch0 = 12810,
+        BOOL_5081_Overflow_Ch1,
+        BOOL_5081_Overflow_Ch2,
+        BOOL_5081_Overflow_Ch3
     }
 
     public class CompMDB
@@ -57,7 +63,9 @@ namespace Advantech.CompOPC
             Adam5000Type.Adam5018H, Adam5000Type.Adam5024, Adam5000Type.Adam5050,
             Adam5000Type.Adam5051, Adam5000Type.Adam5052, Adam5000Type.Adam5055S,
             Adam5000Type.Adam5056S, Adam5000Type.Adam5060, Adam5000Type.Adam5068,
-            Adam5000Type.Adam5069, Adam5000Type.Adam5080, Adam5000Type.Adam5081 };
+            Adam5000Type.Adam5069, Adam5000Type.Adam5080, Adam5000Type.Adam5081,
+            Adam6000Type.Adam6017, Adam6000Type.Adam6024, Adam6000Type.Adam6050,
+            Adam6000Type.Adam6051, Adam6000Type.Adam6060, Adam6000Type.Adam6224 };
 
         // Indexed as ModuleChannels.AI, AO, DI and DO.
         private static readonly string[] m_strModuleTypes = { "AI", "AO", "DI", "DO" };
@@ -72,6 +80,11 @@ namespace Advantech.CompOPC
         }
 
         public static int GetIdx_AdamOpcSupport(Adam5000Type i_Type)
+        {
+            return System.Array.IndexOf(m_Modules, i_Type);
+        }
+
+        public static int GetIdx_AdamOpcSupport(Adam6000Type i_Type)
         {
             return System.Array.IndexOf(m_Modules, i_Type);
         }

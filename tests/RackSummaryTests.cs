@@ -29,7 +29,7 @@ namespace AdamOPC.FormWizard.Tests
                 Assert.Equal("S0|AI_1|UINT_AI|UINT|2|Conv2", Wizard.Row(list, 1));
                 Assert.Equal("S1|Cnt_0|UDINT_Counter|UDINT|9|<Not Assigned>", Wizard.Row(list, 8));
                 Assert.Equal("S1|Counting_0|BOOL_5080_Counting_Ch0|BOOL|1001", Wizard.Row(list, 12));
-                Assert.Equal("S1|Overflow_0|BOOL_5080_Overflow0|BOOL|1001", Wizard.Row(list, 16));
+                Assert.Equal("S1|Overflow_0|BOOL_5080_Overflow_Ch0|BOOL|1001", Wizard.Row(list, 16));
                 Assert.Equal("S1|ResetCnt_3|BOOL_5080_ResetCounter_Ch3|BOOL|1004", Wizard.Row(list, 23));
                 Assert.Equal("S3|DO_0|BOOL_DO|BOOL|57", Wizard.Row(list, 24));
                 Assert.Equal("S3|DI_0|BOOL_DI|BOOL|49", Wizard.Row(list, 32));
@@ -55,7 +55,7 @@ namespace AdamOPC.FormWizard.Tests
                 Assert.Equal("S2|DO_0|BOOL_DO|BOOL|33", Wizard.Row(list, 4));
                 Assert.Equal("S2|DO_3|BOOL_DO|BOOL|36", Wizard.Row(list, 7));
                 Assert.Equal("S2|Counting_0|BOOL_5081_Counting_Ch0|BOOL|2001", Wizard.Row(list, 8));
-                Assert.Equal("S2|Overflow_1|BOOL_5081_Overflow1|BOOL|2002", Wizard.Row(list, 13));
+                Assert.Equal("S2|Overflow_1|BOOL_5081_Overflow_Ch1|BOOL|2002", Wizard.Row(list, 13));
                 Assert.Equal("S2|ResetCnt_3|BOOL_5081_ResetCounter_Ch3|BOOL|2004", Wizard.Row(list, 19));
             }
         }

@@ -145,8 +145,8 @@ namespace AdamOPC.FormWizard.Tests
             {
                 ListView list = Wizard.Show(page);
                 Assert.Equal(18, list.Items.Count);
-                Assert.Equal("DI_11", list.Items[11].Text);
-                Assert.Equal("DO_0", list.Items[12].Text);
+                Assert.Equal("DI_11|BOOL_DI|BOOL|12", Wizard.Row(list, 11));
+                Assert.Equal("DO_0|BOOL_DO|BOOL|17", Wizard.Row(list, 12));
                 string[] text = Wizard.DeviceText(page);
                 Assert.Equal("   ADAM-6000", text[1]);
                 Assert.Equal("   Adam6050", text[3]);

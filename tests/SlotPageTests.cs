@@ -62,7 +62,7 @@ namespace AdamOPC.FormWizard.Tests
                 Assert.Equal("Cnt_0|UDINT_Counter|UDINT|9|<Not Assigned>", Wizard.Row(list, 0));
                 Assert.Equal("Cnt_3|UDINT_Counter|UDINT|15|<Not Assigned>", Wizard.Row(list, 3));
                 Assert.Equal("Counting_0|BOOL_5080_Counting_Ch0|BOOL|1001|*****", Wizard.Row(list, 4));
-                Assert.Equal("Overflow_0|BOOL_5080_Overflow|BOOL|1001|*****", Wizard.Row(list, 8));
+                Assert.Equal("Overflow_0|BOOL_5080_Overflow_Ch0|BOOL|1001|*****", Wizard.Row(list, 8));
                 Assert.Equal("ResetCnt_3|BOOL_5080_ResetCounter_Ch3|BOOL|1004|*****", Wizard.Row(list, 15));
             }
         }
@@ -78,7 +78,7 @@ namespace AdamOPC.FormWizard.Tests
                 Assert.Equal(16, list.Items.Count);
                 Assert.Equal("Cnt_0|UDINT_Counter|UDINT|17|<Not Assigned>", Wizard.Row(list, 0));
                 Assert.Equal("Counting_0|BOOL_5081_Counting_Ch0|BOOL|2001|*****", Wizard.Row(list, 4));
-                Assert.Equal("Overflow_1|BOOL_5081_Overflow|BOOL|2002|*****", Wizard.Row(list, 9));
+                Assert.Equal("Overflow_1|BOOL_5081_Overflow_Ch1|BOOL|2002|*****", Wizard.Row(list, 9));
                 Assert.Equal("ResetCnt_3|BOOL_5081_ResetCounter_Ch3|BOOL|2004|*****", Wizard.Row(list, 15));
             }
         }
