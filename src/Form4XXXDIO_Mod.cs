@@ -68,25 +68,22 @@ namespace AdamOPC.FormWizard
             int m_iModType;
             int m_iAdam4000Series;
 
-            // Channel counts come from the ADAM-6000 module type on MicroDCS devices, and from the
-            // ADAM-4000 type otherwise.
+            // Channel counts and the table row come from the ADAM-6000 module type on MicroDCS
+            // devices, and from the ADAM-4000 type otherwise.
             if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam6000ModuleType);
                 m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam6000ModuleType);
+                m_iAdam4000Series = 
+                    CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam6000ModuleType);
             }
             else
             {
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam4000ModuleType);
                 m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam4000ModuleType);
-            }
-
-            if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
-                m_iAdam4000Series = 
-                    CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam6000ModuleType);
-            else
                 m_iAdam4000Series = 
                     CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam4000ModuleType);
+            }
 
             //DI
             for (i = 0; i < m_iChTotal_DI; i++)
