@@ -78,7 +78,7 @@ namespace AdamOPC.FormWizard
             AdamLocation adamLocation;
             int AdamBit;
             int CompModbusDatatype;
-            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
+            if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
                 m_iChTotal_AI = AnalogInput.GetChannelTotal(m_WD.Adam6000ModuleType);
                 m_iChTotal_AO = AnalogOutput.GetChannelTotal(m_WD.Adam6000ModuleType);
@@ -90,7 +90,7 @@ namespace AdamOPC.FormWizard
             {
                 // On the 4080 and 14080 the counter channels take the place of the AI rows, so
                 // their count comes from Counter.
-                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 || (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)
+                if (m_WD.Adam4000ModuleType == Adam4000Type.Adam4080 || m_WD.Adam4000ModuleType == Adam4000Type.Adam4080D)
                     m_iChTotal_AI = Counter.GetChannelTotal(m_WD.Adam4000ModuleType);
                 else
                     m_iChTotal_AI = AnalogInput.GetChannelTotal(m_WD.Adam4000ModuleType);
@@ -98,12 +98,12 @@ namespace AdamOPC.FormWizard
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam4000ModuleType);
                 // For the same two modules the DO count also comes from Counter, not from
                 // DigitalOutput.
-                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 || (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)
+                if (m_WD.Adam4000ModuleType == Adam4000Type.Adam4080 || m_WD.Adam4000ModuleType == Adam4000Type.Adam4080D)
                     m_iChTotal_DO = Counter.GetChannelTotal(m_WD.Adam4000ModuleType);
                 else
                     m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam4000ModuleType);
             }
-            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
+            if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
                 int baseidx = 0;
                 int idxTemp;
@@ -227,13 +227,13 @@ namespace AdamOPC.FormWizard
                         out adamLocation, out AdamBit, out CompModbusDatatype);
                     // The 4080 and 14080 rows use the "Cnt_" label, although they are filled from
                     // the AI group and use the AI conversion slots.
-                    if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 ||
-                        (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)//Adam-4080(D).
+                    if (m_WD.Adam4000ModuleType == Adam4000Type.Adam4080 ||
+                        m_WD.Adam4000ModuleType == Adam4000Type.Adam4080D)//Adam-4080(D).
                         this.listViewInfo.Items.Add("Cnt_" + j.ToString());
                     else
                         this.listViewInfo.Items.Add("AI_" + j.ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(((AdamLocation)adamLocation).ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add((CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype)));
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
                     if (m_WD.m_IdxConv4k[j + baseidx] == 0)
                         this.listViewInfo.Items[j + baseidx].SubItems.Add("<Not Assigned>");
@@ -246,8 +246,8 @@ namespace AdamOPC.FormWizard
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "AO"), j, 0,
                         out adamLocation, out AdamBit, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("AO_" + j.ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(((AdamLocation)adamLocation).ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add((CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype)));
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
                     if (m_WD.m_IdxConv4k[j + baseidx] == 0)
                         this.listViewInfo.Items[j + baseidx].SubItems.Add("<Not Assigned>");
@@ -260,8 +260,8 @@ namespace AdamOPC.FormWizard
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "DI"), j, 0,
                         out adamLocation, out AdamBit, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("DI_" + j.ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(((AdamLocation)adamLocation).ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add((CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype)));
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add("*****");
                 }
@@ -271,8 +271,8 @@ namespace AdamOPC.FormWizard
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "DO"), j, 0,
                         out adamLocation, out AdamBit, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("DO_" + j.ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(((AdamLocation)adamLocation).ToString());
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add((CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype)));
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add("*****");
                 }
@@ -280,30 +280,30 @@ namespace AdamOPC.FormWizard
                 // These six flag rows have fixed locations and fixed address text. They are added
                 // only for the two counter modules, so baseidx is advanced past the DO group only
                 // here.
-                if ((int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080 ||
-                    (int)m_WD.Adam4000ModuleType == (int)Adam4000Type.Adam4080D)//Adam-4080(D).
+                if (m_WD.Adam4000ModuleType == Adam4000Type.Adam4080 ||
+                    m_WD.Adam4000ModuleType == Adam4000Type.Adam4080D)//Adam-4080(D).
                 {
                     baseidx += m_iChTotal_DO;
                     this.listViewInfo.Items.Add("Counting_0");
-                    this.listViewInfo.Items[baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_Counting_Ch0).ToString());
+                    this.listViewInfo.Items[baseidx].SubItems.Add(AdamLocation.BOOL_Counting_Ch0.ToString());
                     this.listViewInfo.Items[baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[baseidx].SubItems.Add("101");
                     this.listViewInfo.Items[baseidx].SubItems.Add("*****");
 
                     this.listViewInfo.Items.Add("Counting_1");
-                    this.listViewInfo.Items[1 + baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_Counting_Ch1).ToString());
+                    this.listViewInfo.Items[1 + baseidx].SubItems.Add(AdamLocation.BOOL_Counting_Ch1.ToString());
                     this.listViewInfo.Items[1 + baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[1 + baseidx].SubItems.Add("102");
                     this.listViewInfo.Items[1 + baseidx].SubItems.Add("*****");
 
                     this.listViewInfo.Items.Add("Overflow_0");
-                    this.listViewInfo.Items[2 + baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_Overflow_Ch0).ToString());
+                    this.listViewInfo.Items[2 + baseidx].SubItems.Add(AdamLocation.BOOL_Overflow_Ch0.ToString());
                     this.listViewInfo.Items[2 + baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[2 + baseidx].SubItems.Add("103");
                     this.listViewInfo.Items[2 + baseidx].SubItems.Add("*****");
 
                     this.listViewInfo.Items.Add("Overflow_1");
-                    this.listViewInfo.Items[3 + baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_Overflow_Ch1).ToString());
+                    this.listViewInfo.Items[3 + baseidx].SubItems.Add(AdamLocation.BOOL_Overflow_Ch1.ToString());
                     this.listViewInfo.Items[3 + baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[3 + baseidx].SubItems.Add("104");
                     this.listViewInfo.Items[3 + baseidx].SubItems.Add("*****");
@@ -311,13 +311,13 @@ namespace AdamOPC.FormWizard
                     // The row order here is Counting, Overflow, ResetCnt, unlike the 6000 branch.
                     // The index added to baseidx must keep matching the order of the Add calls.
                     this.listViewInfo.Items.Add("ResetCnt_0");
-                    this.listViewInfo.Items[4 + baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_ResetCounter_Ch0).ToString());
+                    this.listViewInfo.Items[4 + baseidx].SubItems.Add(AdamLocation.BOOL_ResetCounter_Ch0.ToString());
                     this.listViewInfo.Items[4 + baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[4 + baseidx].SubItems.Add("105");
                     this.listViewInfo.Items[4 + baseidx].SubItems.Add("*****");
 
                     this.listViewInfo.Items.Add("ResetCnt_1");
-                    this.listViewInfo.Items[5 + baseidx].SubItems.Add(((AdamLocation)AdamLocation.BOOL_ResetCounter_Ch1).ToString());
+                    this.listViewInfo.Items[5 + baseidx].SubItems.Add(AdamLocation.BOOL_ResetCounter_Ch1.ToString());
                     this.listViewInfo.Items[5 + baseidx].SubItems.Add("BOOL");
                     this.listViewInfo.Items[5 + baseidx].SubItems.Add("106");
                     this.listViewInfo.Items[5 + baseidx].SubItems.Add("*****");
@@ -328,7 +328,7 @@ namespace AdamOPC.FormWizard
             myAl.Add("Device Type:");
             // The 6000 branch shows a unit identifier, IP address and TCP port. The 4000 branch
             // shows the same m_iAddr under the label Address and has no network fields.
-            if ((int)m_WD.AdamDeviceType == (int)AdamDeviceType.MicroDCS)
+            if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
                 myAl.Add("   ADAM-6000");
                 myAl.Add("Module:");

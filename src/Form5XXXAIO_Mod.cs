@@ -353,7 +353,7 @@ namespace AdamOPC.FormWizard
                         out iAddr,
                         out iAccessType);
 
-                    listViewInfo.Items.Add("AO_" + i.ToString().ToString());
+                    listViewInfo.Items.Add("AO_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
                     listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
@@ -383,7 +383,7 @@ namespace AdamOPC.FormWizard
                         out iAddr,
                         out iAccessType);
 
-                    listViewInfo.Items.Add("Cnt_" + i.ToString().ToString());
+                    listViewInfo.Items.Add("Cnt_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
                     listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
@@ -393,19 +393,18 @@ namespace AdamOPC.FormWizard
 
                 // k is the first row of the next block. With 8 channels, Counting rows are 8-15,
                 // Overflow rows 16-23 and ResetCnt rows 24-31.
-                k = k + m_iChTotal_CNT; ; //counting
+                k = k + m_iChTotal_CNT; //counting
                 // Shown addresses are slot index * 1000 plus the 1-based channel. For slot 2 this
                 // gives 2001, 2002 and so on. Each following block restarts from the same base.
                 int slotIdx = m_iIdx * 1000;
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
                     slotIdx++;
-                    listViewInfo.Items.Add("Counting_" + i.ToString().ToString());
+                    listViewInfo.Items.Add("Counting_" + i.ToString());
                     // Adam5080 locations start at 10800 and the other counter type at 10810. The
                     // channel number is added to either base.
                     int _addr = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 10800 + i : 10810 + i;
-                    Advantech.CompOPC.AdamLocation _location = (Advantech.CompOPC.AdamLocation)_addr;
-                    listViewInfo.Items[i + k].SubItems.Add(_location.ToString());
+                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)_addr).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
                     listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");
@@ -416,7 +415,7 @@ namespace AdamOPC.FormWizard
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
                     slotIdx++;
-                    listViewInfo.Items.Add("Overflow_" + i.ToString().ToString());//Overflow 
+                    listViewInfo.Items.Add("Overflow_" + i.ToString());//Overflow 
                     // Overflow locations use base 12800 for Adam5080 and 12810 otherwise, plus the
                     // channel number.
                     if (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12800 + i).ToString());
@@ -432,12 +431,11 @@ namespace AdamOPC.FormWizard
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
                     slotIdx++;
-                    listViewInfo.Items.Add("ResetCnt_" + i.ToString().ToString());
+                    listViewInfo.Items.Add("ResetCnt_" + i.ToString());
                     // Reset locations use base 11800 for Adam5080 and 11810 otherwise, plus the
                     // channel number.
                     int _addr = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 11800 + i : 11810 + i;
-                    Advantech.CompOPC.AdamLocation _location = (Advantech.CompOPC.AdamLocation)_addr;
-                    listViewInfo.Items[i + k].SubItems.Add(_location.ToString());
+                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)_addr).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
                     listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");
@@ -458,7 +456,7 @@ namespace AdamOPC.FormWizard
                         out iAddr,
                         out iAccessType);
 
-                    listViewInfo.Items.Add("AI_" + i.ToString().ToString());
+                    listViewInfo.Items.Add("AI_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
                     listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());

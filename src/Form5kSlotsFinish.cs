@@ -388,14 +388,13 @@ namespace AdamOPC.FormWizard
 										// The location is a fixed base per module type plus the
 										// channel number, cast through AdamLocation so its enum
 										// name is displayed.
-										Nloc = (int)((AdamLocation)10800+m);
+										Nloc = 10800+m;
 									}
 									else
 									{
-										Nloc = (int)((AdamLocation)10810+m);
+										Nloc = 10810+m;
 									}
-									AdamLocation Alo = (AdamLocation)Nloc;
-									listViewInfo.Items[iItemIndex].SubItems.Add(Alo.ToString());
+									listViewInfo.Items[iItemIndex].SubItems.Add(((AdamLocation)Nloc).ToString());
 									listViewInfo.Items[iItemIndex].SubItems.Add("BOOL");
 									listViewInfo.Items[iItemIndex].SubItems.Add(nCntValue.ToString());
 									iItemIndex++;
@@ -432,11 +431,11 @@ namespace AdamOPC.FormWizard
 									CntLoc = 0;
 									if (this.m_WD.Adam5000ModuleTypes[i] == Adam5000Type.Adam5080)
 									{
-										CntLoc = (int)((AdamLocation)11800+m);
+										CntLoc = 11800+m;
 									}
 									else if (this.m_WD.Adam5000ModuleTypes[i] == Adam5000Type.Adam5081)
 									{
-										CntLoc = (int)((AdamLocation)11810+m);
+										CntLoc = 11810+m;
 									}
 									else
 									{
