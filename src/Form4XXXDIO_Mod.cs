@@ -63,10 +63,10 @@ namespace AdamOPC.FormWizard
         private void RefreshConfiguration()
         {      
             int i;
-            AdamLocation m_AL;
-            int m_iAddr;
-            int m_iModType;
-            int m_iAdam4000Series;
+            AdamLocation location;
+            int iAddr;
+            int iDataType;
+            int idxOPCSupport;
 
             // Channel counts and the table row come from the ADAM-6000 module type on MicroDCS
             // devices, and from the ADAM-4000 type otherwise.
@@ -74,14 +74,14 @@ namespace AdamOPC.FormWizard
             {
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam6000ModuleType);
                 m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam6000ModuleType);
-                m_iAdam4000Series = 
+                idxOPCSupport = 
                     CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam6000ModuleType);
             }
             else
             {
                 m_iChTotal_DI = DigitalInput.GetChannelTotal(m_WD.Adam4000ModuleType);
                 m_iChTotal_DO = DigitalOutput.GetChannelTotal(m_WD.Adam4000ModuleType);
-                m_iAdam4000Series = 
+                idxOPCSupport = 
                     CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam4000ModuleType);
             }
 
@@ -89,27 +89,27 @@ namespace AdamOPC.FormWizard
             for (i = 0; i < m_iChTotal_DI; i++)
             {
                 // Slot index 0 is passed because these devices have only one module, not a rack.
-                CompMDB.GetAdamLocationInfo(m_iAdam4000Series, 
-                    CompMDB.GetCbx_AdamModuleTypeIndex(m_iAdam4000Series, "DI"), i, 0, 
-                    out m_AL, out m_iAddr, out m_iModType);
+                CompMDB.GetAdamLocationInfo(idxOPCSupport, 
+                    CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "DI"), i, 0, 
+                    out location, out iAddr, out iDataType);
 
                 listViewInfo.Items.Add("DI_" + i.ToString());
-                listViewInfo.Items[i].SubItems.Add(m_AL.ToString());
-                listViewInfo.Items[i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(m_iModType));
-                listViewInfo.Items[i].SubItems.Add(m_iAddr.ToString());
+                listViewInfo.Items[i].SubItems.Add(location.ToString());
+                listViewInfo.Items[i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
+                listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
             }
 
             //DO
             for (i = 0; i < m_iChTotal_DO; i++)
             {
-                CompMDB.GetAdamLocationInfo(m_iAdam4000Series, 
-                    CompMDB.GetCbx_AdamModuleTypeIndex(m_iAdam4000Series, "DO"), i, 0,
-                    out m_AL, out m_iAddr, out m_iModType);
+                CompMDB.GetAdamLocationInfo(idxOPCSupport, 
+                    CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "DO"), i, 0,
+                    out location, out iAddr, out iDataType);
 
                 listViewInfo.Items.Add("DO_" + i.ToString());
-                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(m_AL.ToString());
-                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(m_iModType));
-                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(m_iAddr.ToString());
+                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(location.ToString());
+                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
+                listViewInfo.Items[m_iChTotal_DI + i].SubItems.Add(iAddr.ToString());
             }
 
             //DVZ INFO

@@ -243,10 +243,10 @@ namespace AdamOPC.FormWizard
         private void RefreshConfiguration()
         {
             int i;
-            AdamLocation m_AL;
-            int m_iAddr;
-            int m_iModType;
-            int m_iAdam5000Series;                             
+            AdamLocation location;
+            int iAddr;
+            int iDataType;
+            int idxOPCSupport;                             
 
             // APAX modules take their channel counts from WizardData helpers, while other modules
             // use the Adam library counts. m_iChTotal is used later to index rows and must equal
@@ -273,34 +273,34 @@ namespace AdamOPC.FormWizard
             listViewInfo.Items.Clear();
 
             //DO
-            m_iAdam5000Series =
+            idxOPCSupport =
                 CompMDB.GetIdx_AdamOpcSupport(m_WD.Adam5000ModuleTypes[m_iIdx]);
 
             // DO rows come first, so DI row i sits at index m_iChTotal_DO + i. For example, with 8
             // DO and 8 DI channels, DI_0 is row 8.
             for (i = 0; i < m_iChTotal_DO; i++)
             {
-                CompMDB.GetAdamLocationInfo(m_iAdam5000Series,
-                                        CompMDB.GetCbx_AdamModuleTypeIndex(m_iAdam5000Series, "DO"), i, m_iIdx,
-                                        out m_AL, out m_iAddr, out m_iModType);
+                CompMDB.GetAdamLocationInfo(idxOPCSupport,
+                                        CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "DO"), i, m_iIdx,
+                                        out location, out iAddr, out iDataType);
 
                 listViewInfo.Items.Add("DO_" + i.ToString());
-                listViewInfo.Items[i].SubItems.Add(m_AL.ToString());
-                listViewInfo.Items[i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(m_iModType));
-                listViewInfo.Items[i].SubItems.Add(m_iAddr.ToString());
+                listViewInfo.Items[i].SubItems.Add(location.ToString());
+                listViewInfo.Items[i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
+                listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
             }
 
             //DI
             for (i = 0; i < m_iChTotal_DI; i++)
             {
-                CompMDB.GetAdamLocationInfo(m_iAdam5000Series,
-                                        CompMDB.GetCbx_AdamModuleTypeIndex(m_iAdam5000Series, "DI"), i, m_iIdx,
-                                        out m_AL, out m_iAddr, out m_iModType);
+                CompMDB.GetAdamLocationInfo(idxOPCSupport,
+                                        CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "DI"), i, m_iIdx,
+                                        out location, out iAddr, out iDataType);
 
                 listViewInfo.Items.Add("DI_" + i.ToString());
-                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(m_AL.ToString());
-                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(m_iModType));
-                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(m_iAddr.ToString());
+                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(location.ToString());
+                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
+                listViewInfo.Items[m_iChTotal_DO + i].SubItems.Add(iAddr.ToString());
             }
 
             if (m_WD.AdamDeviceType == AdamDeviceType.Apax5000)
