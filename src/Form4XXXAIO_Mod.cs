@@ -76,7 +76,7 @@ namespace AdamOPC.FormWizard
             //Refresh all configuration in form
             int i, j;
             AdamLocation adamLocation;
-            int AdamBit;
+            int AdamAddr;
             int CompModbusDatatype;
             if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
@@ -106,15 +106,15 @@ namespace AdamOPC.FormWizard
             if (m_WD.AdamDeviceType == AdamDeviceType.MicroDCS)
             {
                 int baseidx = 0;
-                int idxTemp;
+                int iAddr;
                 //AIO/CNT
                 for (i = 0; i < m_iChTotal_AI; i++)
                 {
-                    idxTemp = i + 1;
+                    iAddr = i + 1;
                     this.listViewInfo.Items.Add("AI_" + i.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("4X");
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("UINT");
-                    this.listViewInfo.Items[i + baseidx].SubItems.Add(idxTemp.ToString());
+                    this.listViewInfo.Items[i + baseidx].SubItems.Add(iAddr.ToString());
                     // m_IdxConv4k holds 0 for "no conversion", otherwise a 1-based position among
                     // the children of treeView.Nodes[1]. For example, a value of 3 shows the text
                     // of Nodes[1].Nodes[2].
@@ -131,13 +131,13 @@ namespace AdamOPC.FormWizard
                     // AO registers follow a fixed gap after AI. With no AI channels they start at
                     // 1; otherwise AO_0 is address 11, AO_1 is 12, and so on.
                     if (m_iChTotal_AI <= 0)
-                        idxTemp = i + 1;
+                        iAddr = i + 1;
                     else
-                        idxTemp = i + 11;
+                        iAddr = i + 11;
                     this.listViewInfo.Items.Add("AO_" + i.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("4X");
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("UINT");
-                    this.listViewInfo.Items[i + baseidx].SubItems.Add(idxTemp.ToString());
+                    this.listViewInfo.Items[i + baseidx].SubItems.Add(iAddr.ToString());
                     if (m_WD.m_IdxConv4k[i + baseidx] == 0)
                         this.listViewInfo.Items[i + baseidx].SubItems.Add("<Not Assigned>");
                     else
@@ -148,11 +148,11 @@ namespace AdamOPC.FormWizard
                 {
                     // Each counter is a UDINT and takes two registers, placed after two registers
                     // per DI channel. With 2 DI channels, CNT_0 is at 5 and CNT_1 is at 7.
-                    idxTemp = (m_iChTotal_DI * 2) + (i * 2) + 1;
+                    iAddr = (m_iChTotal_DI * 2) + (i * 2) + 1;
                     this.listViewInfo.Items.Add("CNT_" + i.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("4X");
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("UDINT");
-                    this.listViewInfo.Items[i + baseidx].SubItems.Add(idxTemp.ToString());
+                    this.listViewInfo.Items[i + baseidx].SubItems.Add(iAddr.ToString());
                     // This lookup indexes m_IdxConv4k by the counter index alone, without baseidx,
                     // unlike the AI and AO groups.
                     if (m_WD.m_IdxConv4k[i] == 0)
@@ -163,22 +163,22 @@ namespace AdamOPC.FormWizard
                 baseidx += m_iChTotal_CNT;
                 for (i = 0; i < m_iChTotal_DI; i++)
                 {
-                    idxTemp = i + 1;
+                    iAddr = i + 1;
                     this.listViewInfo.Items.Add("DI_" + i.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("0X");
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("BOOL");
-                    this.listViewInfo.Items[i + baseidx].SubItems.Add(idxTemp.ToString());
+                    this.listViewInfo.Items[i + baseidx].SubItems.Add(iAddr.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("*****");
                 }
                 baseidx += m_iChTotal_DI;
                 for (i = 0; i < m_iChTotal_DO; i++)
                 {
                     // DO coils are numbered from 17, whatever the DI count is.
-                    idxTemp = i + 17;
+                    iAddr = i + 17;
                     this.listViewInfo.Items.Add("DO_" + i.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("0X");
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("BOOL");
-                    this.listViewInfo.Items[i + baseidx].SubItems.Add(idxTemp.ToString());
+                    this.listViewInfo.Items[i + baseidx].SubItems.Add(iAddr.ToString());
                     this.listViewInfo.Items[i + baseidx].SubItems.Add("*****");
                 }
                 baseidx += m_iChTotal_DO;
@@ -201,12 +201,12 @@ namespace AdamOPC.FormWizard
                             this.listViewInfo.Items.Add("DILatch_" + i.ToString());
                         // There are four coils per DI channel, then four per counter, starting at
                         // 33. With 2 DI channels, Counting_0 is 41 and DILatch_1 is 48.
-                        idxTemp = (m_iChTotal_DI * 4) + (i * 4) + j + 33;
+                        iAddr = (m_iChTotal_DI * 4) + (i * 4) + j + 33;
                         // Inside this loop the row is addressed by baseidx alone, which moves
                         // forward one row per flag rather than per counter.
                         this.listViewInfo.Items[baseidx].SubItems.Add("0X");
                         this.listViewInfo.Items[baseidx].SubItems.Add("BOOL");
-                        this.listViewInfo.Items[baseidx].SubItems.Add(idxTemp.ToString());
+                        this.listViewInfo.Items[baseidx].SubItems.Add(iAddr.ToString());
                         this.listViewInfo.Items[baseidx].SubItems.Add("*****");
                         baseidx++;
                     }
@@ -224,7 +224,7 @@ namespace AdamOPC.FormWizard
                     // group and channel j, so these columns are not computed here as they are for
                     // the 6000 branch.
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "AI"), j, 0,
-                        out adamLocation, out AdamBit, out CompModbusDatatype);
+                        out adamLocation, out AdamAddr, out CompModbusDatatype);
                     // The 4080 and 14080 rows use the "Cnt_" label, although they are filled from
                     // the AI group and use the AI conversion slots.
                     if (m_WD.Adam4000ModuleType == Adam4000Type.Adam4080 ||
@@ -234,7 +234,7 @@ namespace AdamOPC.FormWizard
                         this.listViewInfo.Items.Add("AI_" + j.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamAddr.ToString());
                     if (m_WD.m_IdxConv4k[j + baseidx] == 0)
                         this.listViewInfo.Items[j + baseidx].SubItems.Add("<Not Assigned>");
                     else
@@ -244,11 +244,11 @@ namespace AdamOPC.FormWizard
                 for (j = 0; j < m_iChTotal_AO; j++)
                 {
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "AO"), j, 0,
-                        out adamLocation, out AdamBit, out CompModbusDatatype);
+                        out adamLocation, out AdamAddr, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("AO_" + j.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamAddr.ToString());
                     if (m_WD.m_IdxConv4k[j + baseidx] == 0)
                         this.listViewInfo.Items[j + baseidx].SubItems.Add("<Not Assigned>");
                     else
@@ -258,22 +258,22 @@ namespace AdamOPC.FormWizard
                 for (j = 0; j < m_iChTotal_DI; j++)
                 {
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "DI"), j, 0,
-                        out adamLocation, out AdamBit, out CompModbusDatatype);
+                        out adamLocation, out AdamAddr, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("DI_" + j.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamAddr.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add("*****");
                 }
                 baseidx += m_iChTotal_DI;
                 for (j = 0; j < m_iChTotal_DO; j++)
                 {
                     CompMDB.GetAdamLocationInfo(i, CompMDB.GetCbx_AdamModuleTypeIndex(i, "DO"), j, 0,
-                        out adamLocation, out AdamBit, out CompModbusDatatype);
+                        out adamLocation, out AdamAddr, out CompModbusDatatype);
                     this.listViewInfo.Items.Add("DO_" + j.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(adamLocation.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add(CompMDB.GetModbusDataTypeStringbyIndex(CompModbusDatatype));
-                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamBit.ToString());
+                    this.listViewInfo.Items[j + baseidx].SubItems.Add(AdamAddr.ToString());
                     this.listViewInfo.Items[j + baseidx].SubItems.Add("*****");
                 }
 

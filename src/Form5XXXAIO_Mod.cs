@@ -343,7 +343,7 @@ namespace AdamOPC.FormWizard
                 for (int i = 0; i < m_iChTotal_AO; ++i)
                 {
                     Advantech.CompOPC.AdamLocation location;
-                    int iAddr, iAccessType;
+                    int iAddr, iDataType;
                     Advantech.CompOPC.CompMDB.GetAdamLocationInfo(
                         idxOPCSupport,
                         Advantech.CompOPC.CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "AO"),
@@ -351,11 +351,11 @@ namespace AdamOPC.FormWizard
                         m_iIdx,
                         out location,
                         out iAddr,
-                        out iAccessType);
+                        out iDataType);
 
                     listViewInfo.Items.Add("AO_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
-                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
+                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
                     // 0 means no conversion. Any other value n shows conversion node n-1, matching
                     // the combo box layout.
@@ -373,7 +373,7 @@ namespace AdamOPC.FormWizard
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
                     Advantech.CompOPC.AdamLocation location;
-                    int iAddr, iAccessType;
+                    int iAddr, iDataType;
                     Advantech.CompOPC.CompMDB.GetAdamLocationInfo(
                         idxOPCSupport,
                         Advantech.CompOPC.CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "AI"),
@@ -381,11 +381,11 @@ namespace AdamOPC.FormWizard
                         m_iIdx,
                         out location,
                         out iAddr,
-                        out iAccessType);
+                        out iDataType);
 
                     listViewInfo.Items.Add("Cnt_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
-                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
+                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
                     if (m_WD.m_Slot_IdxConv[m_iIdx][i] == 0) listViewInfo.Items[i].SubItems.Add("<Not Assigned>");
                     else listViewInfo.Items[i].SubItems.Add(treeView.Nodes[1].Nodes[m_WD.m_Slot_IdxConv[m_iIdx][i] - 1].Text);
@@ -396,48 +396,48 @@ namespace AdamOPC.FormWizard
                 k = k + m_iChTotal_CNT; //counting
                 // Shown addresses are slot index * 1000 plus the 1-based channel. For slot 2 this
                 // gives 2001, 2002 and so on. Each following block restarts from the same base.
-                int slotIdx = m_iIdx * 1000;
+                int slotAddr = m_iIdx * 1000;
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
-                    slotIdx++;
+                    slotAddr++;
                     listViewInfo.Items.Add("Counting_" + i.ToString());
                     // Adam5080 locations start at 10800 and the other counter type at 10810. The
                     // channel number is added to either base.
-                    int _addr = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 10800 + i : 10810 + i;
-                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)_addr).ToString());
+                    int iLocation = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 10800 + i : 10810 + i;
+                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)iLocation).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
-                    listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
+                    listViewInfo.Items[i + k].SubItems.Add(slotAddr.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");
                 }
 
                 k = k + m_iChTotal_CNT;
-                slotIdx = m_iIdx * 1000;
+                slotAddr = m_iIdx * 1000;
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
-                    slotIdx++;
+                    slotAddr++;
                     listViewInfo.Items.Add("Overflow_" + i.ToString());//Overflow 
                     // Overflow locations use base 12800 for Adam5080 and 12810 otherwise, plus the
                     // channel number.
                     if (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12800 + i).ToString());
                     else listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)12810 + i).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
-                    listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
+                    listViewInfo.Items[i + k].SubItems.Add(slotAddr.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");
 
                 }
 
                 k = k + m_iChTotal_CNT;
-                slotIdx = m_iIdx * 1000;
+                slotAddr = m_iIdx * 1000;
                 for (int i = 0; i < m_iChTotal_CNT; ++i)
                 {
-                    slotIdx++;
+                    slotAddr++;
                     listViewInfo.Items.Add("ResetCnt_" + i.ToString());
                     // Reset locations use base 11800 for Adam5080 and 11810 otherwise, plus the
                     // channel number.
-                    int _addr = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 11800 + i : 11810 + i;
-                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)_addr).ToString());
+                    int iLocation = (m_WD.Adam5000ModuleTypes[m_iIdx] == Advantech.Adam.Adam5000Type.Adam5080) ? 11800 + i : 11810 + i;
+                    listViewInfo.Items[i + k].SubItems.Add(((Advantech.CompOPC.AdamLocation)iLocation).ToString());
                     listViewInfo.Items[i + k].SubItems.Add("BOOL");
-                    listViewInfo.Items[i + k].SubItems.Add(slotIdx.ToString());
+                    listViewInfo.Items[i + k].SubItems.Add(slotAddr.ToString());
                     listViewInfo.Items[i + k].SubItems.Add("*****");
                 }//ResetCnt
             }
@@ -446,7 +446,7 @@ namespace AdamOPC.FormWizard
                 for (int i = 0; i < m_iChTotal_AI; ++i)
                 {
                     Advantech.CompOPC.AdamLocation location;
-                    int iAddr, iAccessType;
+                    int iAddr, iDataType;
                     Advantech.CompOPC.CompMDB.GetAdamLocationInfo(
                         idxOPCSupport,
                         Advantech.CompOPC.CompMDB.GetCbx_AdamModuleTypeIndex(idxOPCSupport, "AI"),
@@ -454,11 +454,11 @@ namespace AdamOPC.FormWizard
                         m_iIdx,
                         out location,
                         out iAddr,
-                        out iAccessType);
+                        out iDataType);
 
                     listViewInfo.Items.Add("AI_" + i.ToString());
                     listViewInfo.Items[i].SubItems.Add(location.ToString());
-                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iAccessType));
+                    listViewInfo.Items[i].SubItems.Add(Advantech.CompOPC.CompMDB.GetModbusDataTypeStringbyIndex(iDataType));
                     listViewInfo.Items[i].SubItems.Add(iAddr.ToString());
                     if (m_WD.m_Slot_IdxConv[m_iIdx][i] == 0)
                         listViewInfo.Items[i].SubItems.Add("<Not Assigned>");

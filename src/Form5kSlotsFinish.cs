@@ -332,8 +332,8 @@ namespace AdamOPC.FormWizard
 							{
 								// The counter channel count drives the counter rows and the three
 								// status groups below. The same m indexes m_Slot_IdxConv.
-								int nAI_TOtal = Advantech.Adam.Counter.GetChannelTotal(this.m_WD.Adam5000ModuleTypes[i]);
-								for (int m = 0; m < nAI_TOtal; m++)
+								int nCnt_Total = Advantech.Adam.Counter.GetChannelTotal(this.m_WD.Adam5000ModuleTypes[i]);
+								for (int m = 0; m < nCnt_Total; m++)
 								{
 									int nValue;
 									AdamLocation alLoc;
@@ -378,7 +378,7 @@ namespace AdamOPC.FormWizard
 								// rows for one channel share the same value.
 								int nCntValue = i*1000;
 								int Nloc;
-								for (int m = 0; m < nAI_TOtal; m++)
+								for (int m = 0; m < nCnt_Total; m++)
 								{
 									nCntValue++;
 									listViewInfo.Items.Add(this.m_WD.m_Slot_Names[i]);
@@ -400,10 +400,10 @@ namespace AdamOPC.FormWizard
 									iItemIndex++;
 								}
 								// Overflow
-								nLocation += nAI_TOtal;
+								nLocation += nCnt_Total;
 								// Restarts numbering so Overflow_m matches Counting_m.
 								nCntValue = i*1000;
-								for (int m = 0; m < nAI_TOtal; m++)
+								for (int m = 0; m < nCnt_Total; m++)
 								{
 									nCntValue++;
 									listViewInfo.Items.Add(this.m_WD.m_Slot_Names[i]);
@@ -417,11 +417,11 @@ namespace AdamOPC.FormWizard
 									iItemIndex++;
 								}
 								// Force Counting Setting 
-								nLocation += nAI_TOtal;
+								nLocation += nCnt_Total;
 								// Restarts numbering so ResetCnt_m matches Counting_m.
 								nCntValue = i*1000;
 								int CntLoc;
-								for (int m = 0; m < nAI_TOtal; m++)
+								for (int m = 0; m < nCnt_Total; m++)
 								{
 									nCntValue++;
 									listViewInfo.Items.Add(this.m_WD.m_Slot_Names[i]);
